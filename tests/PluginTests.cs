@@ -1,0 +1,28 @@
+using ModelReplacement;
+using UnityEngine;
+using Xunit;
+
+public class PluginTests
+{
+    [Fact]
+    public void LoadingThePluginLoadsTheBundleAndRegistersGnarpy()
+    {
+        new GameObject().AddComponent<Plugin>();
+
+        Assert.NotNull(Assets.MainAssetBundle);
+        Assert.Equal(typeof(MRPREFABIDV1_AVTR_E386706F1FB942E59E84BBDB2B7DCC45_1585358455), ModelReplacementAPI.SuitModelReplacements["Gnarpy"]);
+    }
+
+    [Fact]
+    public void GnarpyGetsItsPrefabFromTheBundleLoadedOnce()
+    {
+        new GameObject().AddComponent<Plugin>();
+        var bundle = Assets.MainAssetBundle;
+        Assets.PopulateAssets();
+        Assert.Same(bundle, Assets.MainAssetBundle);
+
+        var replacement = new GameObject().AddComponent<MRPREFABIDV1_AVTR_E386706F1FB942E59E84BBDB2B7DCC45_1585358455>();
+
+        Assert.Equal("prefab-id-v1_avtr_e386706f-1fb9-42e5-9e84-bbdb2b7dcc45_1585358455", replacement.replacementModel.name);
+    }
+}
