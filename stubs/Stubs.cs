@@ -28,7 +28,7 @@ namespace UnityEngine
     public class MonoBehaviour : Object { }
 
     // A bundle here is its asset names, one a line.
-    public class AssetBundle : Object
+    public class AssetBundle
     {
         private readonly HashSet<string> assetNames = new HashSet<string>();
 
