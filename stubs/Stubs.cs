@@ -39,7 +39,7 @@ namespace UnityEngine
             {
                 for (string line; (line = reader.ReadLine()) != null;)
                 {
-                    bundle.assetNames.Add(line.Trim());
+                    bundle.assetNames.Add(line);
                 }
             }
             return bundle;
