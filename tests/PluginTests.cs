@@ -10,7 +10,7 @@ public class PluginTests
         new GameObject().AddComponent<Plugin>();
 
         Assert.NotNull(Assets.MainAssetBundle);
-        Assert.Equal(typeof(MRPREFABIDV1_AVTR_E386706F1FB942E59E84BBDB2B7DCC45_1585358455), ModelReplacementAPI.SuitModelReplacements["Gnarpy"]);
+        Assert.Equal(typeof(GnarpyBodyReplacement), ModelReplacementAPI.SuitModelReplacements["Gnarpy"]);
     }
 
     [Fact]
@@ -21,7 +21,7 @@ public class PluginTests
         Assets.PopulateAssets();
         Assert.Same(bundle, Assets.MainAssetBundle);
 
-        var replacement = new GameObject().AddComponent<MRPREFABIDV1_AVTR_E386706F1FB942E59E84BBDB2B7DCC45_1585358455>();
+        var replacement = new GameObject().AddComponent<GnarpyBodyReplacement>();
 
         Assert.Equal("prefab-id-v1_avtr_e386706f-1fb9-42e5-9e84-bbdb2b7dcc45_1585358455", replacement.replacementModel.name);
     }

@@ -9,7 +9,7 @@ namespace ModelReplacement
     /// Model type registered for the "Gnarpy" suit; the framework builds the replacement from the
     /// GameObject returned below.
     /// </summary>
-    public class MRPREFABIDV1_AVTR_E386706F1FB942E59E84BBDB2B7DCC45_1585358455 : BodyReplacementBase
+    public class GnarpyBodyReplacement : BodyReplacementBase
     {
         protected override GameObject LoadAssetsAndReturnModel()
         {
@@ -31,7 +31,7 @@ namespace ModelReplacement
             // Must run before registration so the bundle is loaded when a suit model is first
             // requested.
             Assets.PopulateAssets();
-            ModelReplacement.ModelReplacementAPI.RegisterSuitModelReplacement("Gnarpy", typeof(MRPREFABIDV1_AVTR_E386706F1FB942E59E84BBDB2B7DCC45_1585358455));
+            ModelReplacement.ModelReplacementAPI.RegisterSuitModelReplacement("Gnarpy", typeof(GnarpyBodyReplacement));
             var harmony = new HarmonyLib.Harmony("com.jaltevex.lethalgnarpy");
             harmony.PatchAll();
 
