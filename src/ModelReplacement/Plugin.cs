@@ -31,11 +31,11 @@ namespace ModelReplacement
             // Must run before registration so the bundle is loaded when a suit model is first
             // requested.
             Assets.PopulateAssets();
-            ModelReplacement.ModelReplacementAPI.RegisterSuitModelReplacement("Gnarpy", typeof(GnarpyBodyReplacement));
+            ModelReplacementAPI.RegisterSuitModelReplacement("Gnarpy", typeof(GnarpyBodyReplacement));
             var harmony = new HarmonyLib.Harmony("com.jaltevex.lethalgnarpy");
             harmony.PatchAll();
 
-            Logger.LogInfo($"Plugin com.jaltevex.lethalgnarpy is loaded!");
+            Logger.LogInfo("Plugin com.jaltevex.lethalgnarpy is loaded!");
         }
     }
 }
